@@ -1,5 +1,6 @@
 using Xamarin.Forms;
 using GaltaRel.Class.ViewModel;
+using GaltaRel.Page;
 using System.Collections.Generic;
 
 namespace GaltaRel.Class

@@ -1,110 +1,61 @@
 using System;
-using System.Collections.Generic;
-using System.Diagnostics;
-using System.Net.Http;
-using System.Text;
+using System.Data;
+using System.Data.Common;
 using System.Threading.Tasks;
-using Newtonsoft.Json;
-using GaltaRel.Class.ViewModel;
-using Xamarin.Essentials;
-using Xamarin.Forms;
+using Microsoft.Data.SqlClient;
 
 namespace GaltaRel.Class
 {
     /// <summary>
-    /// Static gateway to the store service. Each call posts a small JSON body to Url plus an
-    /// endpoint name and deserializes a list from the reply.
+    /// Static gateway to the store database. The queries in the other part of this class send
+    /// their T-SQL through DoSQL and read the returned rows by column position.
     /// </summary>
-    public class BLL
+    public partial class BLL
     {
-        private static string Url = "https://www.galsanor.example/Api/";
+        /// <summary>
+        /// Makes the connections DoSQL opens; SQL Server unless a run points it elsewhere.
+        /// </summary>
+        public static DbProviderFactory Provider = SqlClientFactory.Instance;
+        public static string ConnectionString = "Data Source=localhost;Initial Catalog=GaltaRel;Integrated Security=True;TrustServerCertificate=True;Connect Timeout=5";
 
-        public async static Task<List<SlideShowViewModel>> GetListSlideShow(int IdType = 0)
+        /// <summary>
+        /// Runs the given T-SQL and returns its rows. On any error the message is shown and null
+        /// is returned.
+        /// </summary>
+        public async static Task<DataTable> DoSQL(string Sql)
         {
-            // Starts empty, so a non-success status or any caught exception returns an empty list
-            // instead of throwing.
-            List<SlideShowViewModel> mdl = new List<SlideShowViewModel>();
             try
             {
-                // Json.NET takes keys from property names, so IdType 3 posts {"IdType":3}.
-                // Renaming the property changes what the service receives.
-                var model = new
+                using (DbConnection connection = Provider.CreateConnection())
                 {
-                    IdType = IdType,
-                };
-                var data = new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json");
-                var client = new HttpClient();
-                // Must be set before the client sends anything, because HttpClient refuses changes
-                // afterwards.
-                client.Timeout = TimeSpan.FromMinutes(90);
-                HttpResponseMessage response = await client.PostAsync(Url + "GetListSlideShow", data);
-                if (response.IsSuccessStatusCode)
-                {
-                    string result = await response.Content.ReadAsStringAsync();
-                    // A reply body of "null" deserializes to null and replaces the empty list.
-                    mdl = JsonConvert.DeserializeObject<List<SlideShowViewModel>>(result);
+                    connection.ConnectionString = ConnectionString;
+                    await connection.OpenAsync();
+                    using (DbCommand command = connection.CreateCommand())
+                    {
+                        command.CommandText = Sql;
+                        using (DbDataReader reader = await command.ExecuteReaderAsync())
+                        {
+                            DataTable table = new DataTable();
+                            for (int i = 0; i < reader.FieldCount; i++)
+                            {
+                                table.Columns.Add(reader.GetName(i), typeof(object));
+                            }
+                            object[] values = new object[reader.FieldCount];
+                            while (await reader.ReadAsync())
+                            {
+                                reader.GetValues(values);
+                                table.Rows.Add(values);
+                            }
+                            return table;
+                        }
+                    }
                 }
             }
             catch (Exception ex)
             {
-                // Errors only reach debug output, so callers cannot tell a failure from an empty
-                // result.
-                Debug.WriteLine("\tERROR {0}", ex.Message);
+                await App.Alert(ex.Message);
+                return null;
             }
-            return mdl;
-        }
-
-        public async static Task<List<Search_HandlerViewModel>> GetListProductByIdCategorie(string Title)
-        {
-            List<Search_HandlerViewModel> mdl = new List<Search_HandlerViewModel>();
-            try
-            {
-                // Sent as {"Title":"..."}. Search_Handler passes the query already lower-cased.
-                var model = new
-                {
-                    Title = Title,
-                };
-                var data = new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json");
-                var client = new HttpClient();
-                client.Timeout = TimeSpan.FromMinutes(90);
-                HttpResponseMessage response = await client.PostAsync(Url + "GetListProductByIdCategorie", data);
-                if (response.IsSuccessStatusCode)
-                {
-                    string result = await response.Content.ReadAsStringAsync();
-                    mdl = JsonConvert.DeserializeObject<List<Search_HandlerViewModel>>(result);
-                }
-            }
-            catch (Exception ex)
-            {
-                Debug.WriteLine("\tERROR {0}", ex.Message);
-            }
-            return mdl;
-        }
-
-        public async static Task<List<HomePageViewModel>> GetListProductHomePageSelect(int IdType = 0)
-        {
-            List<HomePageViewModel> mdl = new List<HomePageViewModel>();
-            try
-            {
-                var model = new
-                {
-                    IdType = IdType,
-                };
-                var data = new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json");
-                var client = new HttpClient();
-                client.Timeout = TimeSpan.FromMinutes(90);
-                HttpResponseMessage response = await client.PostAsync(Url + "GetListProductHomePageSelect", data);
-                if (response.IsSuccessStatusCode)
-                {
-                    string result = await response.Content.ReadAsStringAsync();
-                    mdl = JsonConvert.DeserializeObject<List<HomePageViewModel>>(result);
-                }
-            }
-            catch (Exception ex)
-            {
-                Debug.WriteLine("\tERROR {0}", ex.Message);
-            }
-            return mdl;
         }
     }
 }

@@ -8,9 +8,6 @@ using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using GaltaRel.Controls;
 using GaltaRel.Class;
-using GaltaRel.Service;
-using GaltaRel.Class.Api;
-using GaltaRel.Class.ApiResult;
 
 namespace GaltaRel.Page
 {
@@ -32,8 +29,8 @@ namespace GaltaRel.Page
         }
 
 		/// <summary>
-		/// Shows the button's busy state for two seconds, then clears it. Taps during the delay are
-		/// not blocked here, so each tap starts its own two-second timer.
+		/// Shows the button's busy state for two seconds, then clears it. A busy button takes no
+		/// tap, so a tap during the delay starts no second timer.
 		/// </summary>
 		private async void Handle_Clicked(object sender, EventArgs e)
 		{

@@ -4,9 +4,6 @@ using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using GaltaRel.Controls;
 using GaltaRel.Class;
-using GaltaRel.Service;
-using GaltaRel.Class.Api;
-using GaltaRel.Class.ApiResult;
 using Xamarin.Essentials;
 
 namespace GaltaRel.Page

@@ -30,6 +30,7 @@ namespace GaltaRel.Page
             InitializeComponent();
 
             ListMasterMenu = GetMenuList();
+            Routing.RegisterRoute(nameof(Vitrine), typeof(Vitrine));
 
             // Binding to itself lets the XAML reach HelpCommand; set after InitializeComponent, so
             // bindings resolve once this is assigned.

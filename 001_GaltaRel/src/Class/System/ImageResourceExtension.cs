@@ -5,11 +5,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GaltaRel.Class.System
 {
-    [ContentProperty("Source")]
-    public class ImageResourceExtension : IMarkupExtension
+    public partial class ImageResourceExtension : IMarkupExtension
     {
-        public string Source { get; set; }
-
         public object ProvideValue(IServiceProvider serviceProvider)
         {
             // A missing Source yields no image rather than an error.
