@@ -62,6 +62,9 @@ namespace GaltaRel.Class
                         // so these conversions get whole numbers.
                         content.Inventory = Convert.ToDecimal(Mylistitem.Rows[i][7].ToString());
                         content.TotalPrice = Convert.ToDecimal(Mylistitem.Rows[i][8].ToString());
+                        // The stock is the most that can be ordered; Type1's stepper takes it as
+                        // its Maximum, which must stay above its Minimum of 0.
+                        content.MaxSelect = Convert.ToInt32(content.Inventory);
 
                         // The stored rating is mapped to a star count: "5" gives 3, "10" gives 5,
                         // and anything else, including the 0 used for null, gives 4.

@@ -1,11 +1,18 @@
+using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using CarouselView.FormsPlugin.Abstractions;
+using FFImageLoading.Forms;
 using GaltaRel.Class;
 using GaltaRel.Class.System;
 using GaltaRel.Class.ViewModel;
 using GaltaRel.Controls;
 using GaltaRel.Device;
 using GaltaRel.Page;
+using GaltaRel.SqlServer;
+using Xam.Plugin.TabView;
 using Xamarin.Forms;
 using Xunit;
 
@@ -17,11 +24,18 @@ namespace GaltaRel.Tests
     public class AppTests
     {
         /// <summary>
-        /// Starts the app on the phone and waits until the splash has handed over to Main and its
-        /// home page has loaded.
+        /// A new database file of the SQL Server stand-in for this run, with the sample catalogue.
         /// </summary>
-        private static Main Started()
+        private static readonly string Database = Path.Combine(Path.GetTempPath(), "GaltaRel.Tests." + Guid.NewGuid() + ".db");
+
+        /// <summary>
+        /// Starts the app on the phone, on the given database file, and waits until the splash has
+        /// handed over to Main and its home page has loaded.
+        /// </summary>
+        private static Main Started(string database = null)
         {
+            BLL.Provider = SqlServerFactory.Instance;
+            BLL.ConnectionString = "Data Source=" + (database ?? Database);
             App app = Phone.Load();
             Phone.Settle();
             return Assert.IsType<Main>(app.MainPage);
@@ -108,6 +122,103 @@ namespace GaltaRel.Tests
             Search_HandlerViewModel hint = Assert.Single(search.ItemsSource.Cast<Search_HandlerViewModel>());
             Assert.Equal("لطفا حداقل 2 حرف جستجو وارد نماييد:", hint.NameFa);
             Assert.Equal(alerts, Phone.Alerts.Count);
+        }
+    
+        private static List<HomePageViewModel> Tab(Main main, int index)
+        {
+            TabViewControl tabs = main.CurrentPage.FindByName<TabViewControl>("theTabView");
+            return ((View)tabs.ItemSource[index].Content).FindByName<CollectionView>("CV").ItemsSource?.Cast<HomePageViewModel>().ToList();
+        }
+
+        private static IEnumerable<string> Slides(Main main)
+        {
+            CarouselViewControl carousel = main.CurrentPage.FindByName<CarouselViewControl>("carousel");
+            return carousel.ItemsSource.Cast<CachedImage>().Select(image => ((FileImageSource)image.Source).File);
+        }
+
+        [Fact]
+        public void HomeCarouselShowsActiveTypeOneSlidesNewestFirst()
+        {
+            Assert.Equal(new[] { "slide-domino.jpg", "slide-ludo.jpg", "slide-chess.jpg" }, Slides(Started()));
+        }
+
+        [Fact]
+        public void HomeTabsShowTheirRowsWithStarRatings()
+        {
+            Main main = Started();
+
+            Assert.Equal(new[] { "Ludo", "Wooden Chess", "Domino", "Ludo", "Wooden Chess" }, Tab(main, 0).Select(p => p.NameEn));
+            Assert.Equal(new[] { "Ludo" }, Tab(main, 1).Select(p => p.NameEn));
+            string[] all = { "Ludo", "Wooden Chess", "Domino", "Ludo", "Magnetic Chess", "Wooden Chess" };
+            for (int tab = 2; tab < 5; tab++)
+            {
+                Assert.Equal(all, Tab(main, tab).Select(p => p.NameEn));
+            }
+            Assert.Equal(new[] { 4, 3, 4, 4, 5, 3 }, Tab(main, 2).Select(p => p.Rating));
+        }
+
+        [Fact]
+        public void SearchListsNamesStartingWithTheTextAndKeepsRowsWhenNoneMatch()
+        {
+            Main main = Started();
+            SearchHandler search = Shell.GetSearchHandler(main.CurrentPage);
+            int alerts = Phone.Alerts.Count;
+
+            Phone.Run(() => search.Query = "شطرنج");
+            Phone.Settle();
+            string[] found = search.ItemsSource.Cast<Search_HandlerViewModel>().Select(p => p.NameEnSlug).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { "magnetic-chess", "wooden-chess" }, found);
+
+            Phone.Run(() => search.Query = "شطرنج'");
+            Phone.Settle();
+            Assert.Equal(found, search.ItemsSource.Cast<Search_HandlerViewModel>().Select(p => p.NameEnSlug).OrderBy(p => p));
+            Assert.Equal(alerts, Phone.Alerts.Count);
+        }
+
+        [Fact]
+        public void PickingASearchRowOpensVitrineOnThatProduct()
+        {
+            Main main = Started();
+            SearchHandler search = Shell.GetSearchHandler(main.CurrentPage);
+            Phone.Run(() => search.Query = "منچ");
+            Phone.Settle();
+
+            Phone.Run(() => ((ISearchHandlerController)search).ItemSelected(search.ItemsSource.Cast<object>().Single()));
+            Phone.Settle();
+
+            Vitrine page = Assert.IsType<Vitrine>(main.CurrentPage);
+            string screen = Phone.Screen(page);
+            Assert.Contains("منچ", screen);
+            Assert.Contains(string.Format("🛒 {0:N0}", 150000m), screen);
+        }
+
+        [Fact]
+        public void TypeOneStepperToastsAddedCountAndRemoval()
+        {
+            Main main = Started();
+            CollectionView list = ((View)main.CurrentPage.FindByName<TabViewControl>("theTabView").ItemSource[0].Content).FindByName<CollectionView>("CV");
+            Stepper stepper = Phone.Realise(list)[0].Descendants().OfType<Stepper>().Single();
+            int shown = PrintToast.Shown.Count;
+
+            Phone.Run(() => stepper.Value = 2);
+            Phone.Run(() => stepper.Value = 0);
+
+            Assert.Equal(new[] { "تعداد (2) به سبد خرید شما اضاف شد", "این کالا از سبد خرید شما حذف شد" }, PrintToast.Shown.Skip(shown));
+        }
+
+        [Fact]
+        public void UnreachableDatabaseAlertsEachCallAndLeavesTheListsEmpty()
+        {
+            int alerts = Phone.Alerts.Count;
+
+            Main main = Started(Path.Combine(Path.GetTempPath(), "no-such-folder", "none.db"));
+
+            Assert.Equal(6, Phone.Alerts.Count - alerts);
+            Assert.Empty(Slides(main));
+            for (int tab = 0; tab < 5; tab++)
+            {
+                Assert.Empty(Tab(main, tab));
+            }
         }
     }
 }

@@ -10,7 +10,7 @@ namespace GaltaRel.Page
     /// One product's showcase, opened from the search with its NameEnSlug as the id.
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [QueryProperty(nameof(Id), "id")]
+    [QueryProperty(nameof(NameEnSlug), "id")]
     public partial class Vitrine : ContentPage
     {
         public Vitrine()
@@ -18,7 +18,7 @@ namespace GaltaRel.Page
             InitializeComponent();
         }
 
-        public string Id
+        public string NameEnSlug
         {
             set
             {
@@ -26,10 +26,10 @@ namespace GaltaRel.Page
             }
         }
 
-        private async void GetProduct(string NameEnSlug)
+        private async void GetProduct(string Slug)
         {
             List<HomePageViewModel> Products = await BLL.GetListProductHomePageSelect();
-            BindingContext = Products?.Find(p => p.NameEnSlug == NameEnSlug);
+            BindingContext = Products?.Find(p => p.NameEnSlug == Slug);
         }
     }
 }
