@@ -88,6 +88,16 @@ namespace GaltaRel.Tests
         }
 
         [Fact]
+        public void AboutFaqAndProfileOpenFromTheFlyout()
+        {
+            Main main = Started();
+
+            Assert.Contains("Walk below the arches", Phone.Screen(Open<AboutUsPage>(main, "About")));
+            Assert.Contains("Welcome to Xamarin.Forms!", Phone.Screen(Open<FaqPage>(main, "FaqPage")));
+            Assert.Contains("Welcome to Xamarin.Forms!", Phone.Screen(Open<Page.Profile.ProfilePage>(main, "ProfilePage")));
+        }
+
+        [Fact]
         public void ContactUsButtonIsBusyForTwoSecondsAndTakesNoTapMeanwhile()
         {
             ContactUsPage page = Open<ContactUsPage>(Started(), "ContactUsPage");
