@@ -26,7 +26,7 @@ namespace GaltaRel.Device
         /// <summary>
         /// Installs the platform once, as a platform project's Forms.Init does.
         /// </summary>
-        public static void Start()
+        private static void Start()
         {
             if (started)
             {
