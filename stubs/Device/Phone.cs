@@ -72,9 +72,9 @@ namespace GaltaRel.Device
             // A page holds back its alerts until its renderer marks it ready; this phone draws
             // nothing, so each page it shows is ready at once.
             page.IsPlatformEnabled = true;
-            ((IPageController)page).SendAppearing();
             if (page is Shell shell)
             {
+                ((IPageController)shell).SendAppearing();
                 // As the platform does, the page of a newly picked item is created at once; the
                 // shell then reports the navigation, and the page it presents is shown.
                 shell.PropertyChanged += (sender, e) =>
@@ -107,13 +107,13 @@ namespace GaltaRel.Device
         public static void Run(Action action) => MainThread.Run(action);
 
         /// <summary>
-        /// Waits until the handlers started on the main thread have ended and the condition, if
-        /// any, holds; gives up after the given seconds.
+        /// Waits until the handlers started on the main thread have ended; gives up after thirty
+        /// seconds.
         /// </summary>
-        public static void Settle(Func<bool> done = null, int seconds = 30)
+        public static void Settle()
         {
             Stopwatch watch = Stopwatch.StartNew();
-            while ((MainThread.Busy || (done != null && !done())) && watch.Elapsed.TotalSeconds < seconds)
+            while (MainThread.Busy && watch.Elapsed.TotalSeconds < 30)
             {
                 Thread.Sleep(10);
             }

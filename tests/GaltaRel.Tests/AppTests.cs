@@ -29,14 +29,22 @@ namespace GaltaRel.Tests
         private static readonly string Database = Path.Combine(Path.GetTempPath(), "GaltaRel.Tests." + Guid.NewGuid() + ".db");
 
         /// <summary>
-        /// Starts the app on the phone, on the given database file, and waits until the splash has
-        /// handed over to Main and its home page has loaded.
+        /// Loads the app on the phone, on the given database file of the SQL Server stand-in.
         /// </summary>
-        private static Main Started(string database = null)
+        private static App Loaded(string database = null)
         {
             BLL.Provider = SqlServerFactory.Instance;
             BLL.ConnectionString = "Data Source=" + (database ?? Database);
-            App app = Phone.Load();
+            return Phone.Load();
+        }
+
+        /// <summary>
+        /// Loads the app and waits until the splash has handed over to Main and its home page has
+        /// loaded.
+        /// </summary>
+        private static Main Started(string database = null)
+        {
+            App app = Loaded(database);
             Phone.Settle();
             return Assert.IsType<Main>(app.MainPage);
         }
@@ -54,7 +62,7 @@ namespace GaltaRel.Tests
         [Fact]
         public void StartShowsSplashThenMainWithItsFlyout()
         {
-            App app = Phone.Load();
+            App app = Loaded();
             Assert.IsType<SplashScreen>(app.MainPage);
 
             Phone.Settle();
@@ -134,10 +142,15 @@ namespace GaltaRel.Tests
             Assert.Equal(alerts, Phone.Alerts.Count);
         }
     
-        private static List<HomePageViewModel> Tab(Main main, int index)
+        private static CollectionView TabList(Main main, int index)
         {
             TabViewControl tabs = main.CurrentPage.FindByName<TabViewControl>("theTabView");
-            return ((View)tabs.ItemSource[index].Content).FindByName<CollectionView>("CV").ItemsSource?.Cast<HomePageViewModel>().ToList();
+            return ((View)tabs.ItemSource[index].Content).FindByName<CollectionView>("CV");
+        }
+
+        private static List<HomePageViewModel> Tab(Main main, int index)
+        {
+            return TabList(main, index).ItemsSource?.Cast<HomePageViewModel>().ToList();
         }
 
         private static IEnumerable<string> Slides(Main main)
@@ -206,8 +219,7 @@ namespace GaltaRel.Tests
         public void TypeOneStepperToastsAddedCountAndRemoval()
         {
             Main main = Started();
-            CollectionView list = ((View)main.CurrentPage.FindByName<TabViewControl>("theTabView").ItemSource[0].Content).FindByName<CollectionView>("CV");
-            Stepper stepper = Phone.Realise(list)[0].Descendants().OfType<Stepper>().Single();
+            Stepper stepper = Phone.Realise(TabList(main, 0))[0].Descendants().OfType<Stepper>().Single();
             int shown = PrintToast.Shown.Count;
 
             Phone.Run(() => stepper.Value = 2);
