@@ -37,7 +37,8 @@ namespace GaltaRel.SqlServer
                 new object[] { 2, 2, 0, 950000, 10, false, true, false, null },
                 new object[] { 3, 3, 3, 150000, null, false, false, true, true },
                 new object[] { 4, 4, 2, 220000, 7, true, true, true, true },
-                new object[] { 5, 5, 8, 480000, 10, false, false, false, false });
+                new object[] { 5, 5, 8, 480000, 10, false, false, false, false },
+                new object[] { 6, 5, 4, 520000, null, false, false, false, true });
             Rows("tbl_ProductHomePage", "Id, IdProductHomePageType, IdProductInventory",
                 new object[] { 1, 1, 1 },
                 new object[] { 2, 2, 2 },

@@ -138,7 +138,7 @@ namespace GaltaRel.Tests
             Phone.Settle();
 
             Search_HandlerViewModel hint = Assert.Single(search.ItemsSource.Cast<Search_HandlerViewModel>());
-            Assert.Equal("لطفا حداقل 2 حرف جستجو وارد نماييد:", hint.NameFa);
+            Assert.Equal("لطفا حداقل 2 حرف جستجو وارد نماييد:", typeof(Search_HandlerViewModel).GetProperty(search.DisplayMemberName).GetValue(hint));
             Assert.Equal(alerts, Phone.Alerts.Count);
         }
     
@@ -199,11 +199,11 @@ namespace GaltaRel.Tests
         }
 
         [Fact]
-        public void PickingASearchRowOpensVitrineOnThatProduct()
+        public void PickingASearchRowOpensVitrineOnThatProductEvenWhenNoTabShowsIt()
         {
             Main main = Started();
             SearchHandler search = Shell.GetSearchHandler(main.CurrentPage);
-            Phone.Run(() => search.Query = "منچ");
+            Phone.Run(() => search.Query = "تخته");
             Phone.Settle();
 
             Phone.Run(() => ((ISearchHandlerController)search).ItemSelected(search.ItemsSource.Cast<object>().Single()));
@@ -211,8 +211,22 @@ namespace GaltaRel.Tests
 
             Vitrine page = Assert.IsType<Vitrine>(main.CurrentPage);
             string screen = Phone.Screen(page);
-            Assert.Contains("منچ", screen);
-            Assert.Contains(string.Format("🛒 {0:N0}", 150000m), screen);
+            Assert.Contains("تخته نرد", screen);
+            Assert.Contains(string.Format("🛒 {0:N0}", 520000m), screen);
+        }
+
+        [Fact]
+        public void VitrineOnASlugNoProductHasIsEmptyAndTakesTheQuoteAsData()
+        {
+            Main main = Started();
+            int alerts = Phone.Alerts.Count;
+
+            Phone.Run(() => main.GoToAsync("Vitrine?id=o'neil"));
+            Phone.Settle();
+
+            Vitrine page = Assert.IsType<Vitrine>(main.CurrentPage);
+            Assert.Null(page.BindingContext);
+            Assert.Equal(alerts, Phone.Alerts.Count);
         }
 
         [Fact]

@@ -1,6 +1,4 @@
-using System.Collections.Generic;
 using GaltaRel.Class;
-using GaltaRel.Class.ViewModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -28,8 +26,7 @@ namespace GaltaRel.Page
 
         private async void GetProduct(string Slug)
         {
-            List<HomePageViewModel> Products = await BLL.GetListProductHomePageSelect();
-            BindingContext = Products?.Find(p => p.NameEnSlug == Slug);
+            BindingContext = await BLL.GetProductByNameEnSlug(Slug);
         }
     }
 }
