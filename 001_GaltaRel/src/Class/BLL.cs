@@ -8,8 +8,8 @@ using GaltaRel.Class.ViewModel;
 namespace GaltaRel.Class
 {
     /// <summary>
-    /// Static gateway to the store database. The queries in the other part of this class send
-    /// their T-SQL through DoSQL and read the returned rows by column position.
+    /// Static gateway to the store database. Its queries send their T-SQL through DoSQL and read
+    /// the returned rows by column position.
     /// </summary>
     public partial class BLL
     {
