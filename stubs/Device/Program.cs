@@ -1,3 +1,4 @@
+// Part of the phone stand-in: the start, as a platform project's launcher would load the app.
 using System;
 using System.IO;
 using GaltaRel.Class;
