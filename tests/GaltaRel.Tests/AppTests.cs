@@ -88,7 +88,7 @@ namespace GaltaRel.Tests
 
             Phone.Run(() => ((IButtonController)Header()).SendClicked());
             Assert.Equal(1, Items());
-            Assert.Equal("expand_iCon.webp", Icon());
+            Assert.Equal("expand_icon.webp", Icon());
 
             Phone.Run(() => ((IButtonController)Header()).SendClicked());
             Assert.Equal(0, Items());

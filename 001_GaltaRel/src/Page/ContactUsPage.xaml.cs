@@ -48,7 +48,7 @@ namespace GaltaRel.Page
         {
             List<MasterMenuItems> masterMenuItems = new List<MasterMenuItems>()
             {
-                new MasterMenuItems{ Text = "صفحه اصلی", Detail = "Home", ImagePath = "Home.png", TargetPage = typeof(AboutUsPage)},
+                new MasterMenuItems{ Text = "صفحه اصلی", Detail = "Home", ImagePath = "Home.png", TargetPage = typeof(Page1)},
                 new MasterMenuItems{ Text = "درباره ما", Detail = "AboutUs", ImagePath = "Home.png", TargetPage = typeof(AboutUsPage)},
                 new MasterMenuItems{ Text = "قوانین و مقررات", Detail = "Terms", ImagePath = "Home.png", TargetPage = typeof(TermsPage)},
                 new MasterMenuItems{ Text = "سوالات متداول", Detail = "Faq", ImagePath = "Home.png", TargetPage = typeof(FaqPage)},

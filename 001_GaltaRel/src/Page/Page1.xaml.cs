@@ -33,7 +33,7 @@ namespace GaltaRel.Page
             #region slide show
 
             ObservableCollection<View> lst = new ObservableCollection<View>();
-            List<SlideShowViewModel> ret = await BLL.GetListSlideShow(1);
+            List<SlideShowViewModel> ret = await BLL.GetListSlideShow(1) ?? new List<SlideShowViewModel>();
             foreach (SlideShowViewModel data in ret)
             {
                 // HeightRequest 300 exceeds the carousel's 150, so images are fitted to the
@@ -50,7 +50,7 @@ namespace GaltaRel.Page
             }
 
             // The list is filled before it is assigned, so the carousel gets all slides in one
-            // change; an empty result leaves it with no items.
+            // change; an empty or failed result leaves it with no items.
             _vm.MyItemsSource = lst;
             // BindingContext is set only after the await, so the XAML bindings resolve against the
             // view model once slides exist.
