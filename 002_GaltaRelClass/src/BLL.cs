@@ -10,9 +10,9 @@ namespace GaltaRel.Class
     {
         /// <summary>
         /// Returns home-page products; IdType 1 keeps only rows with Inventory above zero, 2 also
-        /// requires home-page type 2, and any other value applies no filter. Rows come newest
-        /// home-page entry first. On any error the message is shown and null is returned instead of
-        /// a list.
+        /// requires home-page type 2, and any other value keeps only the rows of that home-page
+        /// type. Rows come newest home-page entry first. On any error the message is shown and null
+        /// is returned instead of a list.
         /// </summary>
         public async static Task<List<HomePageViewModel>> GetListProductHomePageSelect(int IdType = 0)
         {
@@ -42,9 +42,9 @@ namespace GaltaRel.Class
                     " dbo.Tbl_ProductMain ON dbo.tbl_ProductInventory.IdProduct = dbo.Tbl_ProductMain.Id" +
 
                     (IdType==1?" WHERE  (tbl_ProductInventory.Inventory>0)":
-                    (IdType == 2 ? " WHERE (dbo.tbl_ProductHomePage.IdProductHomePageType = 2) and (tbl_ProductInventory.Inventory>0)" : "")) +
-                    "  order by tbl_ProductHomePage.Id desc"
-
+                    (IdType == 2 ? " WHERE (dbo.tbl_ProductHomePage.IdProductHomePageType = 2) and (tbl_ProductInventory.Inventory>0)" : " WHERE (dbo.tbl_ProductHomePage.IdProductHomePageType = @p0)")) +
+                    "  order by tbl_ProductHomePage.Id desc",
+                    IdType
                     );
 
                 // If DoSQL returns null, the result is an empty list rather than null.

@@ -43,14 +43,15 @@ namespace GaltaRel.Class
 
         /// <summary>
         /// Navigates to the Vitrine route, passing the product's NameEnSlug as the id query
-        /// parameter.
+        /// parameter; the hint row has no NameEnSlug and opens nothing.
         /// </summary>
         protected override async void OnItemSelected(object item)
         {
             base.OnItemSelected(item);
             var Id = ((Search_HandlerViewModel)item).NameEnSlug;
 
-            await Shell.Current.GoToAsync($"{ nameof(Vitrine)}?id={Id}");
+            if (Id != null)
+                await Shell.Current.GoToAsync($"{ nameof(Vitrine)}?id={Id}");
 
         }
 

@@ -46,7 +46,8 @@ namespace GaltaRel.SqlServer
                 new object[] { 4, 3, 4 },
                 new object[] { 5, 4, 1 },
                 new object[] { 6, 5, 5 },
-                new object[] { 7, 1, 3 });
+                new object[] { 7, 1, 3 },
+                new object[] { 8, 5, 2 });
             Rows("tbl_SlideShow", "Id, Title, TitleBtnCick, AddressUrl, Image, IdTypeSlider, CreateDate, IsActive",
                 new object[] { 1, "شطرنج", "خرید", "/wooden-chess", "slide-chess.jpg", 1, new DateTime(2020, 3, 1), true },
                 new object[] { 2, "منچ", "خرید", "/ludo", "slide-ludo.jpg", 1, new DateTime(2020, 4, 1), null },

@@ -172,12 +172,8 @@ namespace GaltaRel.Tests
 
             Assert.Equal(new[] { "Ludo", "Wooden Chess", "Domino", "Ludo", "Wooden Chess" }, Tab(main, 0).Select(p => p.NameEn));
             Assert.Equal(new[] { "Ludo" }, Tab(main, 1).Select(p => p.NameEn));
-            string[] all = { "Ludo", "Wooden Chess", "Domino", "Ludo", "Magnetic Chess", "Wooden Chess" };
-            for (int tab = 2; tab < 5; tab++)
-            {
-                Assert.Equal(all, Tab(main, tab).Select(p => p.NameEn));
-            }
-            Assert.Equal(new[] { 4, 3, 4, 4, 5, 3 }, Tab(main, 2).Select(p => p.Rating));
+            Assert.Equal(new[] { "Domino", "Wooden Chess", "Magnetic Chess" }, new[] { 2, 3, 4 }.Select(tab => Assert.Single(Tab(main, tab)).NameEn));
+            Assert.Equal(new[] { 4, 3, 5 }, new[] { 2, 3, 4 }.Select(tab => Tab(main, tab)[0].Rating));
         }
 
         [Fact]
