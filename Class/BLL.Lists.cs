@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Xamarin.Forms;
+using GaltaRel.Class.Enums;
 using GaltaRel.Class.ViewModel;
 
 namespace GaltaRel.Class
@@ -41,8 +42,8 @@ namespace GaltaRel.Class
                     " dbo.tbl_ProductInventory ON dbo.tbl_ProductHomePage.IdProductInventory =dbo.tbl_ProductInventory.Id AND isnull(dbo.tbl_ProductInventory.IsActive,1)=1 INNER JOIN" +
                     " dbo.Tbl_ProductMain ON dbo.tbl_ProductInventory.IdProduct = dbo.Tbl_ProductMain.Id" +
 
-                    (IdType==1?" WHERE  (tbl_ProductInventory.Inventory>0)":
-                    (IdType == 2 ? " WHERE (dbo.tbl_ProductHomePage.IdProductHomePageType = 2) and (tbl_ProductInventory.Inventory>0)" : " WHERE (dbo.tbl_ProductHomePage.IdProductHomePageType = @p0)")) +
+                    (IdType == (int)eTypeHomePage.Type1 ? " WHERE  (tbl_ProductInventory.Inventory>0)" :
+                    (IdType == (int)eTypeHomePage.Type2 ? " WHERE (dbo.tbl_ProductHomePage.IdProductHomePageType = 2) and (tbl_ProductInventory.Inventory>0)" : " WHERE (dbo.tbl_ProductHomePage.IdProductHomePageType = @p0)")) +
                     "  order by tbl_ProductHomePage.Id desc",
                     IdType
                     );

@@ -24,7 +24,7 @@ namespace GaltaRel.Page.Home_Page
         }
         private async void GetListProductHomePageSelect()
         {
-            ListMasterMenu = await Class.BLL.GetListProductHomePageSelect(1);
+            ListMasterMenu = await Class.BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type1);
             // The XAML binds ItemsSource to "." so the list itself becomes the grid's items.
             BindingContext = ListMasterMenu;
         }

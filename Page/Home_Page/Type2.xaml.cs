@@ -25,7 +25,7 @@ namespace GaltaRel.Page.Home_Page
 
         private async void GetListProductHomePageSelect()
         {
-            ListMasterMenu = await GaltaRel.Class.BLL.GetListProductHomePageSelect(2);
+            ListMasterMenu = await GaltaRel.Class.BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type2);
             // The whole list becomes the binding context, so ItemsSource binds to "." and the
             // empty view shows until this runs.
             BindingContext = ListMasterMenu;

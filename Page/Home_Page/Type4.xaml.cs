@@ -23,7 +23,7 @@ namespace GaltaRel.Page.Home_Page
 
         private async void GetListProductHomePageSelect()
         {
-            ListMasterMenu = await BLL.GetListProductHomePageSelect(4);
+            ListMasterMenu = await BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type4);
             // Binding the list itself as context matches ItemsSource="{Binding .}" in the XAML.
             BindingContext = ListMasterMenu;
         }

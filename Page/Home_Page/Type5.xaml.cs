@@ -28,7 +28,7 @@ namespace GaltaRel.Page.Home_Page
         /// </summary>
         private async void GetListProductHomePageSelect()
         {
-            ListMasterMenu = await BLL.GetListProductHomePageSelect(5);
+            ListMasterMenu = await BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type5);
             // The list itself is the binding context, so ItemsSource="{Binding .}" shows it.
             BindingContext = ListMasterMenu;
         }
