@@ -24,11 +24,11 @@ namespace GaltaRel.Page.Home_Page
         }
         private async void GetListProductHomePageSelect()
         {
-            ListMasterMenu = await Class.BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type1);
+            ListProduct = await Class.BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type1);
             // The XAML binds ItemsSource to "." so the list itself becomes the grid's items.
-            BindingContext = ListMasterMenu;
+            BindingContext = ListProduct;
         }
-        public List<Class.ViewModel.HomePageViewModel> ListMasterMenu { get; private set; }
+        public List<Class.ViewModel.HomePageViewModel> ListProduct { get; private set; }
 
         private async void Stepper1_ValueChanged(object sender, Xamarin.Forms.ValueChangedEventArgs e)
         {

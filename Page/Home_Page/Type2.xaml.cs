@@ -25,12 +25,12 @@ namespace GaltaRel.Page.Home_Page
 
         private async void GetListProductHomePageSelect()
         {
-            ListMasterMenu = await GaltaRel.Class.BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type2);
+            ListProduct = await GaltaRel.Class.BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type2);
             // The whole list becomes the binding context, so ItemsSource binds to "." and the
             // empty view shows until this runs.
-            BindingContext = ListMasterMenu;
+            BindingContext = ListProduct;
         }
 
-        public List<GaltaRel.Class.ViewModel.HomePageViewModel> ListMasterMenu { get; private set; }
+        public List<GaltaRel.Class.ViewModel.HomePageViewModel> ListProduct { get; private set; }
     }
 }

@@ -10,7 +10,7 @@ namespace GaltaRel.Page.Home_Page
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Type3 : ContentView
     {
-        public List<HomePageViewModel> ListMasterMenu { get; private set; }
+        public List<HomePageViewModel> ListProduct { get; private set; }
         public Type3()
         {
             InitializeComponent();
@@ -23,10 +23,10 @@ namespace GaltaRel.Page.Home_Page
         }
         private async void GetListProductHomePageSelect()
         {
-            ListMasterMenu = await BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type3);
+            ListProduct = await BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type3);
             // The whole list becomes the binding context, which the grid reads through "{Binding
             // .}".
-            this.BindingContext = ListMasterMenu;
+            this.BindingContext = ListProduct;
         }
     }
 }

@@ -10,7 +10,7 @@ namespace GaltaRel.Page.Home_Page
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Type4 : ContentView
     {
-        public List<HomePageViewModel> ListMasterMenu { get; private set; }
+        public List<HomePageViewModel> ListProduct { get; private set; }
 
         public Type4()
         {
@@ -23,9 +23,9 @@ namespace GaltaRel.Page.Home_Page
 
         private async void GetListProductHomePageSelect()
         {
-            ListMasterMenu = await BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type4);
+            ListProduct = await BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type4);
             // Binding the list itself as context matches ItemsSource="{Binding .}" in the XAML.
-            BindingContext = ListMasterMenu;
+            BindingContext = ListProduct;
         }
 
 

@@ -11,7 +11,7 @@ namespace GaltaRel.Page.Home_Page
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Type5 : ContentView
     {
-        public List<HomePageViewModel> ListMasterMenu { get; private set; }
+        public List<HomePageViewModel> ListProduct { get; private set; }
 
         public Type5()
         {
@@ -28,9 +28,9 @@ namespace GaltaRel.Page.Home_Page
         /// </summary>
         private async void GetListProductHomePageSelect()
         {
-            ListMasterMenu = await BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type5);
+            ListProduct = await BLL.GetListProductHomePageSelect((int)Class.Enums.eTypeHomePage.Type5);
             // The list itself is the binding context, so ItemsSource="{Binding .}" shows it.
-            BindingContext = ListMasterMenu;
+            BindingContext = ListProduct;
         }
     }
 }
