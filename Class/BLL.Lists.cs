@@ -69,12 +69,12 @@ namespace GaltaRel.Class
 
                         // The stored rating is mapped to a star count: "5" gives 3, "10" gives 5,
                         // and anything else, including the 0 used for null, gives 4.
-                        string RatingInt = Mylistitem.Rows[i][9].ToString();
-                        if (RatingInt == "5")
+                        string RatingText = Mylistitem.Rows[i][9].ToString();
+                        if (RatingText == "5")
                         {
                             content.Rating = 3;
                         }
-                        else if (RatingInt == "10")
+                        else if (RatingText == "10")
                         {
                             content.Rating = 5;
                         }
@@ -164,7 +164,7 @@ namespace GaltaRel.Class
         /// Finds products whose Persian name starts with Title; a null Title becomes empty and
         /// matches every product.
         /// </summary>
-        public async static Task<List<Search_HandlerViewModel>> GetListProductByIdCategorie(string Title)
+        public async static Task<List<Search_HandlerViewModel>> GetListProductByNameFa(string Title)
         {
             try
             {

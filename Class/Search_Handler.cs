@@ -18,7 +18,7 @@ namespace GaltaRel.Class
 
             if (Title.Length > 1)
             {
-                List<Search_HandlerViewModel> ContentsSearch = await BLL.GetListProductByIdCategorie(Title);
+                List<Search_HandlerViewModel> ContentsSearch = await BLL.GetListProductByNameFa(Title);
 
                 // An empty or failed search leaves the earlier suggestions in place.
                 if (ContentsSearch != null && ContentsSearch.Count > 0)
@@ -28,7 +28,7 @@ namespace GaltaRel.Class
             }
             else
             {
-                Search_HandlerViewModel[] streams =
+                Search_HandlerViewModel[] hint =
                 {
                     new Search_HandlerViewModel()
                     {                       
@@ -36,7 +36,7 @@ namespace GaltaRel.Class
                     }
                 }; ;
 
-                this.ItemsSource = streams;
+                this.ItemsSource = hint;
             }
 
         }

@@ -33,8 +33,8 @@ namespace GaltaRel.Page
             #region slide show
 
             ObservableCollection<View> lst = new ObservableCollection<View>();
-            List<SlideShowViewModel> ret = await BLL.GetListSlideShow(1) ?? new List<SlideShowViewModel>();
-            foreach (SlideShowViewModel data in ret)
+            List<SlideShowViewModel> slides = await BLL.GetListSlideShow(1) ?? new List<SlideShowViewModel>();
+            foreach (SlideShowViewModel data in slides)
             {
                 // HeightRequest 300 exceeds the carousel's 150, so images are fitted to the
                 // control.

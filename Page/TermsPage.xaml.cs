@@ -9,16 +9,16 @@ namespace GaltaRel.Page
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TermsPage : ContentPage
     {
-        private ObservableCollection<JobGroupViewModel> getContents;
+        private ObservableCollection<JobGroupViewModel> _contents;
         private ObservableCollection<JobGroupViewModel> _expandedContent;
 
         private void HeaderTapped(object sender, EventArgs args)
         {
             // The header's CommandParameter is a copy from _expandedContent, so its index there is
-            // mapped back to the same position in getContents; both lists keep the same order and
+            // mapped back to the same position in _contents; both lists keep the same order and
             // length.
             int which = _expandedContent.IndexOf((JobGroupViewModel)((Button)sender).CommandParameter);
-            getContents[(which)].Expanded = !getContents[(which)].Expanded;
+            _contents[which].Expanded = !_contents[which].Expanded;
             UpdateListContent();
         }
         private void UpdateListContent()
@@ -27,7 +27,7 @@ namespace GaltaRel.Page
             // A new collection is built and assigned as ItemsSource on every toggle, so the list
             // rebinds fully instead of tracking changes.
             this._expandedContent = new ObservableCollection<JobGroupViewModel>();
-            foreach (JobGroupViewModel group in this.getContents)
+            foreach (JobGroupViewModel group in this._contents)
             {
                 // JobItems keeps the full item count even when the copy holds no items because the
                 // group is collapsed.
@@ -48,7 +48,7 @@ namespace GaltaRel.Page
             InitializeComponent();
             // Expanded flags are changed on this shared collection, so the open state persists
             // across page instances.
-            this.getContents = JobGroupViewModel.Contents;
+            this._contents = JobGroupViewModel.Contents;
             UpdateListContent();
         }
     }
