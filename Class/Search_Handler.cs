@@ -34,7 +34,7 @@ namespace GaltaRel.Class
                     {                       
                         NameFa = "لطفا حداقل 2 حرف جستجو وارد نماييد:",
                     }
-                }; ;
+                };
 
                 this.ItemsSource = hint;
             }

@@ -55,13 +55,11 @@ namespace GaltaRel.Page
                 new MasterMenuItems{ Text = "تماس با ما", Detail = "ContactUs", ImagePath = "Home.png", TargetPage = typeof(ContactUsPage)}
             };
 
-            var result = masterMenuItems;
-
             // Appended after the list initializer, so the profile entry is always last, sixth in
             // order.
-            result.Add(new MasterMenuItems { Text = "پروفایل من", Detail = "Profile", ImagePath = "Home.png", TargetPage = typeof(Profile.ProfilePage) });
+            masterMenuItems.Add(new MasterMenuItems { Text = "پروفایل من", Detail = "Profile", ImagePath = "Home.png", TargetPage = typeof(Profile.ProfilePage) });
 
-            return result;
+            return masterMenuItems;
         }
 	}
 }

@@ -17,9 +17,7 @@ namespace GaltaRel.Class.System
 
             // Looks in this class's own assembly, so Source must be the full embedded resource
             // name there.
-            ImageSource imageSource = ImageSource.FromResource(Source, typeof(ImageResourceExtension).GetTypeInfo().Assembly);
-
-            return imageSource;
+            return ImageSource.FromResource(Source, typeof(ImageResourceExtension).GetTypeInfo().Assembly);
         }
     }
 }

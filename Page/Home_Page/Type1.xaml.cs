@@ -17,10 +17,10 @@ namespace GaltaRel.Page.Home_Page
 
             // Loading is queued on the main thread so BindingContext is set from the UI thread
             // after construction finishes.
-            Device.BeginInvokeOnMainThread(new Action(() =>
+            Device.BeginInvokeOnMainThread(() =>
             {
                 GetListProductHomePageSelect();
-            }));
+            });
         }
         private async void GetListProductHomePageSelect()
         {
