@@ -4,7 +4,7 @@ using Xamarin.Forms.Xaml;
 namespace GaltaRel.Page.Home_Page
 {
     /// <summary>
-    /// Ana sayfa slider'ı.
+    /// The home page's slider.
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Slider : ContentView

@@ -4,7 +4,7 @@ using Xamarin.Forms.Xaml;
 namespace GaltaRel.Page.PartialView
 {
     /// <summary>
-    /// Flyout menü üst bölümü — Material tarzında arka plan görseli ve site adı.
+    /// The flyout menu's header: a background image in the Material style and the site's name.
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class FlyoutHeader : ContentView

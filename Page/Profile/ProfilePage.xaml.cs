@@ -4,7 +4,7 @@ using Xamarin.Forms.Xaml;
 namespace GaltaRel.Page.Profile
 {
     /// <summary>
-    /// Kullanıcı profil sayfası.
+    /// The user's profile page.
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProfilePage : ContentPage
